@@ -280,9 +280,9 @@ namespace MedModSwitch
                 try
                 {
                     System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
-                    startInfo.WorkingDirectory = Application.StartupPath + @"\AW2Launcher\menu music\";
+                    startInfo.WorkingDirectory = Application.StartupPath + @"\AW2Launcher\menu music";
                     startInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                    startInfo.FileName = "binkmix.exe";
+                    startInfo.FileName = startInfo.WorkingDirectory + @"\binkmix.exe";
 
                     // main.bik is both the input and the output, so the music is mixed into the
                     // game video in place.
