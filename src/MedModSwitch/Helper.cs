@@ -194,18 +194,18 @@ namespace MedModSwitch
         /// </summary>
         public void CreateXMLFile(string strFilename)
         {
-            XmlTextWriter xram = new XmlTextWriter(strFilename, System.Text.Encoding.UTF8);
-            xram.Formatting = Formatting.Indented;
-            xram.WriteProcessingInstruction("xml", "version='1.0' encoding='UTF-8'");
-            xram.WriteStartElement("Configuration");
-            xram.WriteAttributeString("Version", "1.0");
-            xram.WriteAttributeString("MedMod", "False");
-            xram.WriteAttributeString("MenuMusic", "radioBtnMusicStandardTheme");
-            xram.WriteAttributeString("DedicatedServer", "False");
-            xram.WriteAttributeString("ExeVersion", "radioBtn1719Exe");
-            xram.WriteAttributeString("DisableNvidiaLogo", "False");
-            xram.WriteAttributeString("DisableIntroMovie", "False");
-            xram.Close();
+            XmlTextWriter xmlwriter = new XmlTextWriter(strFilename, System.Text.Encoding.UTF8);
+            xmlwriter.Formatting = Formatting.Indented;
+            xmlwriter.WriteProcessingInstruction("xml", "version='1.0' encoding='UTF-8'");
+            xmlwriter.WriteStartElement("Configuration");
+            xmlwriter.WriteAttributeString("Version", "1.0");
+            xmlwriter.WriteAttributeString("MedMod", "False");
+            xmlwriter.WriteAttributeString("MenuMusic", "radioBtnMusicStandardTheme");
+            xmlwriter.WriteAttributeString("DedicatedServer", "False");
+            xmlwriter.WriteAttributeString("ExeVersion", "radioBtn1719Exe");
+            xmlwriter.WriteAttributeString("DisableNvidiaLogo", "False");
+            xmlwriter.WriteAttributeString("DisableIntroMovie", "False");
+            xmlwriter.Close();
         }
 
         public bool AreProcessesRunning()
