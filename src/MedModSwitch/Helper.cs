@@ -82,7 +82,6 @@ namespace MedModSwitch
             medModSwitchPath = Application.StartupPath + @"\AW2Launcher\";
             string filename = medModSwitchPath + "version.xml";
 
-            XmlTextReader xmlreader = new XmlTextReader(filename);
             XmlDocument xmldoc = new XmlDocument();
 
             if (File.Exists(filename) == true)
@@ -108,7 +107,6 @@ namespace MedModSwitch
             medModSwitchPath = Application.StartupPath + @"\AW2Launcher\";
             string filename = medModSwitchPath + "config.xml";
 
-            XmlTextReader xmlreader = new XmlTextReader(filename);
             XmlDocument xmldoc = new XmlDocument();
 
             if (File.Exists(filename) == true)
