@@ -253,8 +253,7 @@ namespace MedModSwitch
 
                         // For a launcher folder <dir>\AW2Launcher\ with the mod on, this gives:
                         // "<cwd>\localres.pff" +"<dir>\AW2Launcher\medmod\*.*" /force
-                        string newargs = "\"" + strPFFFile + "\" +\"" + medModSwitchPath + args;
-                        startInfo.Arguments = newargs;
+                        startInfo.Arguments = "\"" + strPFFFile + "\" +\"" + medModSwitchPath + args;
                         // Returns as soon as pack.exe starts, without waiting for it to finish.
                         // Callers get false when the pack file or either folder is missing, and no
                         // message is shown in that case.
@@ -272,7 +271,6 @@ namespace MedModSwitch
 
         public string SaveMenuMusicToBikFile(string musicFilePath)
         {
-            string result = "";
             if (File.Exists(musicFilePath) == true)
             {
                 try
@@ -284,8 +282,7 @@ namespace MedModSwitch
 
                     // main.bik is both the input and the output, so the music is mixed into the
                     // game video in place.
-                    string args = "\"" + Application.StartupPath + @"\main.bik"" """ + musicFilePath + @""" """ + Application.StartupPath + @"\main.bik"" /I1 /O /#";
-                    startInfo.Arguments = args;
+                    startInfo.Arguments = "\"" + Application.StartupPath + @"\main.bik"" """ + musicFilePath + @""" """ + Application.StartupPath + @"\main.bik"" /I1 /O /#";
 
                     System.Diagnostics.Process process = new System.Diagnostics.Process();
                     process.StartInfo = startInfo;
@@ -295,17 +292,14 @@ namespace MedModSwitch
                     process.Start();
                     process.WaitForInputIdle();
                     process.WaitForExit();
-                    result = "Done!";
-                    return result;
+                    return "Done!";
                 }
                 catch (Exception exc)
                 {
-                    result = exc.ToString();
-                    return result;
+                    return exc.ToString();
                 }
             }
-            result = "Music file could not be found!";
-            return result;
+            return "Music file could not be found!";
         }
 
         /// <summary>
